@@ -1,0 +1,122 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+public class LevelTests : Scene
+{
+	/// <summary>A letter level's player as the scene wires it, its letter at y 1.5, after the first frame.</summary>
+	internal static Controller Level ()
+	{
+		Controller.letterTouchCountOne = 0;
+		Controller level = new GameObject ("Player").AddComponent<Controller> ();
+		level.camera = new GameObject ("Main Camera");
+		level.letter1 = new GameObject ("Letter");
+		level.letter1.transform.position = new Vector3 (0f, 1.5f, 0f);
+		level.parentObstacle = new GameObject ("Obstacles");
+		level.obstacle1 = new GameObject ("Obstacle");
+		level.deadObstacle = new GameObject ("DeadObstacle");
+		level.backBtn = new GameObject ("Back");
+		level.brick = new GameObject ("BrickPrefab");
+		level.coinSound = new AudioClip ("coin");
+		level.letterSound = new AudioClip ("letter");
+		level.successSound = new AudioClip ("success");
+		Host.Frame ();
+		return level;
+	}
+
+	static string[] Played () => AudioSource.played.Select (clip => clip?.name).ToArray ();
+
+	// Job 5: a letter level.
+	[Fact]
+	public void CoinAndLetterScoreThenHomeWithTheLetterCompletesTheLevel ()
+	{
+		Controller level = Level ();
+		Assert.False (level.backBtn.active || level.parentObstacle.active || level.obstacle1.active || level.deadObstacle.active);
+		Assert.Equal (4, Controller.life);
+		Collider2D coin = Trigger ("coin");
+		level.gameObject.SendMessage ("OnTriggerEnter2D", coin);
+		Assert.False (coin.gameObject.active);
+		level.gameObject.SendMessage ("OnCollisionEnter2D", Contact ("FrontLetter"));
+		Assert.Equal (100, Controller.score);
+		Assert.Equal (new[] { "coin", "letter" }, Played ());
+		Frames (28);
+		Assert.False (level.obstacle1.active);
+		Host.Frame ();
+		Assert.True (level.obstacle1.active && level.parentObstacle.active);
+		Assert.InRange (level.letter1.transform.position.y, 3.5f, 3.6f);
+		level.gameObject.SendMessage ("OnCollisionEnter2D", Contact ("Home5"));
+		Assert.Equal ("Level Completion Message", Application.loadedLevelName);
+		Assert.Equal (5, PlayerPrefs.GetInt ("SavedLevel5"));
+		Assert.Equal (5, Controller.home);
+	}
+
+	[Fact]
+	public void TheLetterScoresOnceAndOnlyGoalsUpTo27NeedIt ()
+	{
+		Controller level = Level ();
+		level.gameObject.SendMessage ("OnCollisionEnter2D", Contact ("Home5"));
+		Assert.Null (Application.loadedLevelName);
+		Assert.Equal (0, PlayerPrefs.GetInt ("SavedLevel5"));
+		level.gameObject.SendMessage ("OnCollisionEnter2D", Contact ("Home28"));
+		Assert.Equal ("Level Completion Message", Application.loadedLevelName);
+		Assert.Equal (28, PlayerPrefs.GetInt ("SavedLevel28"));
+		level.gameObject.SendMessage ("OnCollisionEnter2D", Contact ("FrontLetter"));
+		level.gameObject.SendMessage ("OnCollisionEnter2D", Contact ("FrontLetter"));
+		Assert.Equal (50, Controller.score);
+		level.gameObject.SendMessage ("OnCollisionEnter2D", Contact ("Home26"));
+		Assert.Equal ("Level Win", Application.loadedLevelName);
+		level.gameObject.SendMessage ("OnCollisionEnter2D", Contact ("Home27"));
+		Assert.Equal ("Win Scene", Application.loadedLevelName);
+		Assert.Equal (27, PlayerPrefs.GetInt ("SavedLevel27"));
+	}
+
+	[Fact]
+	public void TheFourthObstacleHitEndsTheLevelAndNoGoalIsSaved ()
+	{
+		Controller level = Level ();
+		level.gameObject.SendMessage ("OnCollisionEnter2D", Contact ("FrontLetter"));
+		for (int hit = 0; hit < 3; hit++)
+			level.gameObject.SendMessage ("OnCollisionEnter2D", Contact ("ObstObject"));
+		Host.Frame ();
+		Assert.Null (Application.loadedLevelName);
+		level.gameObject.SendMessage ("OnCollisionEnter2D", Contact ("ObstObject"));
+		level.gameObject.SendMessage ("OnCollisionEnter2D", Contact ("Home5"));
+		Assert.Equal (0, PlayerPrefs.GetInt ("SavedLevel5"));
+		Host.Frame ();
+		Assert.Equal ("Level Completion Message", Application.loadedLevelName);
+	}
+
+	[Fact]
+	public void EndposWithoutTheLetterShowsBackForTenSecondsAndWithItPlaysSuccess ()
+	{
+		Controller level = Level ();
+		level.gameObject.SendMessage ("OnTriggerEnter2D", Trigger ("Endpos"));
+		Assert.True (level.backBtn.active);
+		Host.Frame (9.9f);
+		Assert.True (level.backBtn.active);
+		Host.Frame (0.1f);
+		Assert.False (level.backBtn.active);
+		level.gameObject.SendMessage ("OnCollisionEnter2D", Contact ("FrontLetter"));
+		level.gameObject.SendMessage ("OnTriggerEnter2D", Trigger ("Endpos"));
+		Assert.False (level.backBtn.active);
+		Assert.Equal ("success", Played ().Last ());
+	}
+
+	[Fact]
+	public void ABrickIsReplacedNearerAndAVanishedObstacleLeavesItsDeadOneBelow ()
+	{
+		Controller level = Level ();
+		GameObject brick = Tagged ("Brick");
+		brick.transform.position = new Vector3 (1f, 2f, 3f);
+		level.gameObject.SendMessage ("OnCollisionEnter2D", new Collision2D (brick));
+		Assert.False (brick.active);
+		Assert.Equal (new Vector3 (1f, 2f, 2.5f), Host.objects.Single (o => o.name == "BrickPrefab(Clone)").transform.position);
+		level.obstacle1.SetActive (true);
+		level.obstacle1.transform.position = new Vector3 (4f, 5f, 0f);
+		level.gameObject.SendMessage ("OnCollisionEnter2D", Contact ("vanish"));
+		Assert.False (level.obstacle1.active);
+		Assert.True (level.deadObstacle.active);
+		Assert.Equal (4.2f, level.deadObstacle.transform.position.y, 4);
+		Assert.Equal (0.5f, level.deadObstacle.transform.position.z, 4);
+	}
+}
