@@ -119,4 +119,38 @@ public class LevelTests : Scene
 		Assert.Equal (4.2f, level.deadObstacle.transform.position.y, 4);
 		Assert.Equal (0.5f, level.deadObstacle.transform.position.z, 4);
 	}
+
+	// Job 6: the early letter level.
+	[Fact]
+	public void EarlyLevelHidesTheDeadObstacleUntilAVanishAndCompletesAtHome ()
+	{
+		Destry.letterTouchCountOne = 0;
+		Destry.score = 0;
+		Destry level = new GameObject ("Player").AddComponent<Destry> ();
+		level.camera = new GameObject ("Main Camera");
+		level.letter1 = new GameObject ("Letter");
+		level.obstacle1 = new GameObject ("Obstacle");
+		level.obstacle1.SetActive (false);
+		level.obstacle1.transform.position = new Vector3 (4f, 5f, 0f);
+		level.deadObstacle = new GameObject ("DeadObstacle");
+		Host.Frame ();
+		Assert.False (level.deadObstacle.active);
+		level.gameObject.SendMessage ("OnTriggerEnter2D", Trigger ("coin"));
+		new GameObject ("Coins").AddComponent<CoinTtrigger> ().gameObject.SendMessage ("OnTriggerEnter2D", Trigger ("coin"));
+		level.gameObject.SendMessage ("OnCollisionEnter2D", Contact ("FrontLetter"));
+		Assert.Equal (70, Destry.score);
+		Frames (30);
+		Assert.True (level.obstacle1.active);
+		Assert.InRange (level.letter1.transform.position.y, 2f, 2.1f);
+		level.gameObject.SendMessage ("OnCollisionEnter2D", Contact ("vanish"));
+		Assert.Equal (80, Destry.score);
+		Assert.False (level.obstacle1.active);
+		Assert.True (level.deadObstacle.active);
+		Assert.Equal (new Vector3 (4f, 5f, 0f), level.deadObstacle.transform.position);
+		level.gameObject.SendMessage ("OnCollisionEnter2D", Contact ("ObstObject"));
+		Assert.Equal (3, Destry.life);
+		level.gameObject.SendMessage ("OnCollisionEnter2D", Contact ("Home2"));
+		Assert.Equal ("Level Completion Message", Application.loadedLevelName);
+		Assert.Equal (2, PlayerPrefs.GetInt ("SavedLevel2"));
+	}
 }

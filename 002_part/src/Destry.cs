@@ -36,8 +36,8 @@ public class Destry : MonoBehaviour {
 		letter = false;
 		blinking = false;
 		life = 4;
-		// The dead obstacle is visible from the start of the level.
-		deadObstacle.SetActive (true);
+		// The dead obstacle stays hidden until an obstacle vanishes.
+		deadObstacle.SetActive (false);
 
 	}
 
