@@ -4,22 +4,11 @@ using Xunit;
 
 public class LevelTests : Scene
 {
-	/// <summary>A letter level's player as the scene wires it, its letter at y 1.5, after the first frame.</summary>
+	/// <summary>A letter level after its first frame.</summary>
 	internal static Controller Level ()
 	{
 		Controller.letterTouchCountOne = 0;
-		Controller level = new GameObject ("Player").AddComponent<Controller> ();
-		level.camera = new GameObject ("Main Camera");
-		level.letter1 = new GameObject ("Letter");
-		level.letter1.transform.position = new Vector3 (0f, 1.5f, 0f);
-		level.parentObstacle = new GameObject ("Obstacles");
-		level.obstacle1 = new GameObject ("Obstacle");
-		level.deadObstacle = new GameObject ("DeadObstacle");
-		level.backBtn = new GameObject ("Back");
-		level.brick = new GameObject ("BrickPrefab");
-		level.coinSound = new AudioClip ("coin");
-		level.letterSound = new AudioClip ("letter");
-		level.successSound = new AudioClip ("success");
+		Controller level = Scenes.LetterLevel ();
 		Host.Frame ();
 		return level;
 	}

@@ -3,26 +3,14 @@ using Xunit;
 
 public class MenuTests : Scene
 {
-	readonly GameObject[] buttons = new GameObject [41];
+	GameObject[] buttons;
 
-	/// <summary>The menu scene loaded as it stands: a camera at z -10 and forty buttons a unit apart at z 0.</summary>
-	MenuLevelLock LoadMenu ()
+	void LoadMenu ()
 	{
-		GameObject camera = new GameObject ("Main Camera") { tag = "MainCamera" };
-		camera.AddComponent<Camera> ();
-		camera.transform.position = new Vector3 (0f, 0f, -10f);
-		MenuLevelLock menu = new GameObject ("Menu").AddComponent<MenuLevelLock> ();
-		for (int n = 1; n <= 40; n++) {
-			buttons [n] = new GameObject ("Level" + n + "Collider");
-			buttons [n].AddComponent<Collider> ();
-			buttons [n].transform.position = new Vector3 ((n - 1) % 10 - 4.5f, 2 - (n - 1) / 10, 0f);
-			typeof (MenuLevelLock).GetField ("level" + n + "Collider").SetValue (menu, buttons [n]);
-		}
+		buttons = Scenes.LevelMenu ();
 		Host.Frame ();
-		return menu;
 	}
 
-	// 60 pixels a unit from the screen's centre (400, 300).
 	static void ClickAt (float x, float y)
 	{
 		Input.mousePosition = new Vector3 (400f + x * 60f, 300f + y * 60f, 0f);
