@@ -84,6 +84,14 @@ public class CatchingTests : Scene
 		Assert.True (basket.busketWithTarget.active);
 		Host.Frame ();
 		Assert.False (basket.busketWithTarget.active);
+		// With three items falling the shared count passes 20 between two of the basket's frames.
+		Item ("second", "target");
+		Item ("third", "target");
+		Frames (10);
+		basket.gameObject.SendMessage ("OnTriggerEnter2D", Item ("cream", "target").GetComponent<Collider2D> ());
+		Assert.True (basket.busketWithTarget.active);
+		Frames (10);
+		Assert.False (basket.busketWithTarget.active);
 	}
 
 	[Fact]

@@ -7,7 +7,6 @@ public class LevelTests : Scene
 	/// <summary>A letter level after its first frame.</summary>
 	internal static Controller Level ()
 	{
-		Controller.letterTouchCountOne = 0;
 		Controller level = Scenes.LetterLevel ();
 		Host.Frame ();
 		return level;
@@ -37,6 +36,11 @@ public class LevelTests : Scene
 		Assert.Equal ("Level Completion Message", Application.loadedLevelName);
 		Assert.Equal (5, PlayerPrefs.GetInt ("SavedLevel5"));
 		Assert.Equal (5, Controller.home);
+		// The goal was reached inside the letter's 300-frame sequence; the next level's letter still rises.
+		level = Level ();
+		level.gameObject.SendMessage ("OnCollisionEnter2D", Contact ("FrontLetter"));
+		Frames (29);
+		Assert.True (level.obstacle1.active);
 	}
 
 	[Fact]
@@ -109,12 +113,10 @@ public class LevelTests : Scene
 		Assert.Equal (0.5f, level.deadObstacle.transform.position.z, 4);
 	}
 
-	// Job 6: the early letter level.
-	[Fact]
-	public void EarlyLevelHidesTheDeadObstacleUntilAVanishAndCompletesAtHome ()
+	/// <summary>The early letter level after its first frame, its obstacle hidden at (4, 5, 0).</summary>
+	static Destry EarlyLevel ()
 	{
-		Destry.letterTouchCountOne = 0;
-		Destry.score = 0;
+		Host.NewScene ();
 		Destry level = new GameObject ("Player").AddComponent<Destry> ();
 		level.camera = new GameObject ("Main Camera");
 		level.letter1 = new GameObject ("Letter");
@@ -122,7 +124,17 @@ public class LevelTests : Scene
 		level.obstacle1.SetActive (false);
 		level.obstacle1.transform.position = new Vector3 (4f, 5f, 0f);
 		level.deadObstacle = new GameObject ("DeadObstacle");
+		level.letterRelatedSound = new AudioClip ("related");
 		Host.Frame ();
+		return level;
+	}
+
+	// Job 6: the early letter level.
+	[Fact]
+	public void EarlyLevelHidesTheDeadObstacleUntilAVanishAndCompletesAtHome ()
+	{
+		Destry.score = 0;
+		Destry level = EarlyLevel ();
 		Assert.False (level.deadObstacle.active);
 		level.gameObject.SendMessage ("OnTriggerEnter2D", Trigger ("coin"));
 		new GameObject ("Coins").AddComponent<CoinTtrigger> ().gameObject.SendMessage ("OnTriggerEnter2D", Trigger ("coin"));
@@ -138,8 +150,20 @@ public class LevelTests : Scene
 		Assert.Equal (new Vector3 (4f, 5f, 0f), level.deadObstacle.transform.position);
 		level.gameObject.SendMessage ("OnCollisionEnter2D", Contact ("ObstObject"));
 		Assert.Equal (3, Destry.life);
+		// A touch after the 60-frame sequence starts a sequence of its own, which ends 60 frames later.
+		Frames (30);
+		level.gameObject.SendMessage ("OnCollisionEnter2D", Contact ("FrontLetter"));
+		Frames (60);
+		Assert.Equal (2, Played ().Count (clip => clip == "related"));
 		level.gameObject.SendMessage ("OnCollisionEnter2D", Contact ("Home2"));
 		Assert.Equal ("Level Completion Message", Application.loadedLevelName);
 		Assert.Equal (2, PlayerPrefs.GetInt ("SavedLevel2"));
+		// Two quick touches stopped that level's sequence; the next level's letter still rises.
+		level.gameObject.SendMessage ("OnCollisionEnter2D", Contact ("FrontLetter"));
+		level.gameObject.SendMessage ("OnCollisionEnter2D", Contact ("FrontLetter"));
+		level = EarlyLevel ();
+		level.gameObject.SendMessage ("OnCollisionEnter2D", Contact ("FrontLetter"));
+		Frames (30);
+		Assert.True (level.obstacle1.active);
 	}
 }

@@ -53,6 +53,7 @@ public class Controller : MonoBehaviour {
 		backBtn.SetActive (false);
 		score = 0;
 		i = 0;
+		letterTouchCountOne = 0;
 		letter = true;
 		blinking = false;
 		life = 4;

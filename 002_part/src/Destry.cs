@@ -33,6 +33,7 @@ public class Destry : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		i = 0;
+		letterTouchCountOne = 0;
 		letter = false;
 		blinking = false;
 		life = 4;
@@ -106,12 +107,13 @@ public class Destry : MonoBehaviour {
 					letter=false;
 				}
 			}	
-			// After 60 frames the count resets, which halts the rise even if the letter is short
-			// of its target.
+			// After 60 frames the count and the frame counter reset, which halts the rise even if
+			// the letter is short of its target.
 			if(i==60)
 			{
 				AudioSource.PlayClipAtPoint (letterRelatedSound,camera.transform.position);
 				letterTouchCountOne=0;
+				i=0;
 			}
 		}
 		if (life <= 0) {

@@ -51,13 +51,13 @@ public class Mover : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		// Each basket sprite is hidden when MoveDown's shared count reaches 20 after a catch.
-		if (MoveDown.count ==20 && collected == 1) {
+		if (MoveDown.count >=20 && collected != 0) {
 			busketWithTarget.SetActive(false);
 		}
-		if (MoveDown.count == 20 && collected == 2) {
+		if (MoveDown.count >= 20 && collected != 0) {
 			busketWithPasteDanger.SetActive(false);
 		}
-		if (MoveDown.count == 20 && collected ==3) {
+		if (MoveDown.count >= 20 && collected !=0) {
 			busketWithRedDanger.SetActive(false);
 		}
 	}
