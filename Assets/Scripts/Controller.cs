@@ -527,7 +527,6 @@ public class Controller : MonoBehaviour {
 			if(i==300)
 			{
 				AudioSource.PlayClipAtPoint (obstacleFallingSound,camera.transform.position);
-				letterTouchCountOne=2;
 				letterTouchCountOne=0;
 			}
 		}
