@@ -23,9 +23,9 @@ public class Controller : MonoBehaviour {
 	public GameObject brick;
 	public GameObject blink;
 
-	Vector3 pos;
-	Vector3 posZ;
-	Vector3 posX;
+	Vector3 letterTarget;
+	Vector3 brickPosition;
+	Vector3 deadObstaclePosition;
 
 	public static int score;
 	/// <summary>
@@ -95,26 +95,26 @@ public class Controller : MonoBehaviour {
 			letterTouchCountOne++;
 			// The letter's rise target is 2 units above where it is now, e.g. a letter at y 1.5
 			// rises to 3.5.
-			pos = letter1.transform.position;
-			pos.y = pos.y + 2.0f;
+			letterTarget = letter1.transform.position;
+			letterTarget.y = letterTarget.y + 2.0f;
 			score += 50;
 		}
 		if (other.gameObject.tag == "Brick") {
 			other.gameObject.SetActive(false);
 			// The brick is hidden and a fresh brick prefab is placed at the same spot, 0.5 lower
 			// in z.
-			posZ=other.gameObject.transform.position;
-			posZ.z=posZ.z-0.5f;
-			Instantiate(brick,posZ, other.gameObject.transform.rotation);
+			brickPosition=other.gameObject.transform.position;
+			brickPosition.z=brickPosition.z-0.5f;
+			Instantiate(brick,brickPosition, other.gameObject.transform.rotation);
 		}
 		if (other.gameObject.tag == "vanish") {
 			AudioSource.PlayClipAtPoint (obstacleVanishSound,camera.transform.position);
 			obstacle1.SetActive(false);
 			// The dead obstacle is placed 0.8 below and 0.5 further in z than the hidden obstacle.
-			posX=obstacle1.transform.position;
-			posX.y=posX.y - 0.8f;
-			posX.z=posX.z + 0.5f;
-			deadObstacle.transform.position= posX;
+			deadObstaclePosition=obstacle1.transform.position;
+			deadObstaclePosition.y=deadObstaclePosition.y - 0.8f;
+			deadObstaclePosition.z=deadObstaclePosition.z + 0.5f;
+			deadObstacle.transform.position= deadObstaclePosition;
 			deadObstacle.SetActive (true);
 
 		}
@@ -509,10 +509,10 @@ public class Controller : MonoBehaviour {
 			i++;
 			// The letter keeps moving while at or below the target, so it can end up one frame's
 			// step past it.
-			if (letter1.transform.position.y <= pos.y) {
+			if (letter1.transform.position.y <= letterTarget.y) {
 				// Speed is 3.5 units per second, independent of frame rate.
 				letter1.transform.Translate(Vector3.up*Time.deltaTime*3.5f);
-				if(letter1.transform.position.y>=pos.y)
+				if(letter1.transform.position.y>=letterTarget.y)
 				{
 					parentObstacle.SetActive(true);
 					obstacle1.SetActive(true);

@@ -17,8 +17,8 @@ public class Destry : MonoBehaviour {
 	public GameObject brick;
 	public GameObject blink;
 
-	Vector3 pos;
-	Vector3 posZ;
+	Vector3 letterTarget;
+	Vector3 brickPosition;
 	
 	public static int score;
 	public static int life=4;
@@ -58,16 +58,16 @@ public class Destry : MonoBehaviour {
 			AudioSource.PlayClipAtPoint (letterSound,camera.transform.position);
 			letter = true;
 			letterTouchCountOne++;
-			pos = letter1.transform.position;
-			pos.y = pos.y + 2.0f;
+			letterTarget = letter1.transform.position;
+			letterTarget.y = letterTarget.y + 2.0f;
 			score += 50;
 		}
 		if (other.gameObject.tag == "Brick") {
 			other.gameObject.SetActive(false);
 			Debug.Log("Position : "+other.gameObject.transform.position);
-			posZ=other.gameObject.transform.position;
-			posZ.z=posZ.z-0.5f;
-			Instantiate(brick,posZ, other.gameObject.transform.rotation);
+			brickPosition=other.gameObject.transform.position;
+			brickPosition.z=brickPosition.z-0.5f;
+			Instantiate(brick,brickPosition, other.gameObject.transform.rotation);
 		}
 		if (other.gameObject.tag == "vanish") {
 			Debug.Log("Vanish");
@@ -97,10 +97,10 @@ public class Destry : MonoBehaviour {
 	void Update () {
 		if (letterTouchCountOne == 1) {
 			i++;
-			if (letter1.transform.position.y <= pos.y) {
+			if (letter1.transform.position.y <= letterTarget.y) {
 				letter1.transform.Translate(Vector3.up*Time.deltaTime*3.5f);
-				Debug.Log("Position :"+pos.y);
-				if(letter1.transform.position.y>=pos.y)
+				Debug.Log("Position :"+letterTarget.y);
+				if(letter1.transform.position.y>=letterTarget.y)
 				{
 					obstacle1.SetActive(true);
 					AudioSource.PlayClipAtPoint (obstacleFallingSound,camera.transform.position);
