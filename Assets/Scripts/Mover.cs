@@ -1,11 +1,11 @@
 using UnityEngine;
+/// <summary>
+/// The basket moves sideways only. Catches set collected to 1 for a target, 2 for a paste
+/// danger and 3 for a red danger.
+/// </summary>
 [RequireComponent(typeof(AudioSource))]
 public class Mover : MonoBehaviour {
 
-	/// <summary>
-	/// The basket moves sideways only. Catches set collected to 1 for a target, 2 for a paste
-	/// danger and 3 for a red danger.
-	/// </summary>
 	public GameObject camera;
 	public float moveSpeed;
 	public GameObject busketWithTarget;
